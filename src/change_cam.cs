@@ -3,15 +3,15 @@ using AppodealAds.Unity.Api;
 using AppodealAds.Unity.Common;
 
 /// <summary>
-/// Steps through the cars one at a time, keeping exactly one active and wrapping from the last back
+/// Steps through the cameras one at a time, keeping exactly one active and wrapping from the last back
 /// to the first.
 /// </summary>
 public class change_cam : MonoBehaviour {
 	public GameObject[] cars;
-	private int currentCarIndex;
+	private int currentCamIndex;
 
 	void Start () {
-		currentCarIndex = 0;
+		currentCamIndex = 0;
 
 		for (int i = 1; i < cars.Length; i++)
 		{
@@ -23,20 +23,19 @@ public class change_cam : MonoBehaviour {
 	}
 	
 	public void ChangeCam () {
-		// Each step turns off the previous car, e.g. index 2 of 3 wraps to 0 after turning off car
-		// 2.
-		currentCarIndex++;
-		if (currentCarIndex < cars.Length) {
-			cars[currentCarIndex-1].gameObject.SetActive(false);
-			cars[currentCarIndex].gameObject.SetActive(true);
+		// Each step turns off the previous camera, e.g. index 2 of 3 wraps to 0 after turning off
+		// camera 2.
+		currentCamIndex++;
+		if (currentCamIndex < cars.Length) {
+			cars[currentCamIndex-1].gameObject.SetActive(false);
+			cars[currentCamIndex].gameObject.SetActive(true);
 		} else {
-			cars[currentCarIndex-1].gameObject.SetActive(false);
-			currentCarIndex = 0;
-			cars[currentCarIndex].gameObject.SetActive(true);
+			cars[currentCamIndex-1].gameObject.SetActive(false);
+			currentCamIndex = 0;
+			cars[currentCamIndex].gameObject.SetActive(true);
 		}
-		// The rewarded video plays only when the step lands on index 3, so with four or fewer cars
-		// it is only reached with at least four.
-		if (currentCarIndex == 3) {
+		// The rewarded video plays only when the step lands on index 3, the fourth camera.
+		if (currentCamIndex == 3) {
 
 			Appodeal.show(Appodeal.REWARDED_VIDEO);
 		}
