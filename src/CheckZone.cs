@@ -31,7 +31,8 @@ public class CheckZone : MonoBehaviour {
 				check = true;
 				// Setting check and deactivating together keep repeat triggers from counting
 				// twice.
-				gameObject.SetActive (false);		}
+				gameObject.SetActive (false);
+			}
 		} else {
 			if (!check) {
 				int checkpoint = int.Parse (text.GetComponent<Text> ().text);
